@@ -1,0 +1,179 @@
+using Microsoft.VisualBasic;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using PelmeRix;
+using CurrentWareInterface.Common;
+namespace PelmeRix
+{
+    public class func
+    {
+        #region DeviceType
+        /// <summary>
+        /// Negative codes are category headings and non-negative codes are single device types; an
+        /// unlisted code gives an empty string.
+        /// </summary>
+        public static string GetDeviceType(int intDeviceType)
+        {
+            switch (intDeviceType)
+            {
+                case 0:
+                    return "Unknown";
+                case -1:
+                    return "All Devices";
+                case -2:
+                    return "Storage Devices";
+                case 2:
+                    return "CD/DVD Drive";
+                case 3:
+                    return "Floppy Drive";
+                case 4:
+                    return "Tape Drive";
+                case 1:
+                    return "USB Drive";
+                case 7:
+                    return "Firewire";
+                case 5:
+                    return "External Hard Drives";
+                case 8:
+                    return "SD Card";
+                case 9:
+                    return "MM Card";
+                case -3:
+                    return "Wireless Devices";
+                case 10:
+                    return "Bluetooth";
+                case 12:
+                    return "WiFi";
+                case 11:
+                    return "Infrared";
+                case -4:
+                    return "Ports";
+                case 13:
+                    return "Serial";
+                case 14:
+                    return "Parallel";
+                case 15:
+                    return "Imaging Devices";
+                case 16:
+                    return "Portable Devices";
+                case 17:
+                    return "Printers";
+                case 19:
+                    return "Sound Cards";
+                default:       
+                    return "";
+            }
+        }
+        #endregion
+
+        #region GetCultureInfo
+        /// <summary>
+        /// Get Local Culture info and default culture info
+        /// </summary>
+        public static void getCultureInfo()
+        {
+            try
+            {
+                // Sets the thread culture from the application culture before the format fields
+                // below are read.
+                Config.g_cLOCALCULTURE = System.Windows.Forms.Application.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = Config.g_cLOCALCULTURE;
+                Config.dtFLocal = Config.g_cLOCALCULTURE.DateTimeFormat;
+                Config.dtFUS = Config.g_cENGLISHCULTURE.DateTimeFormat;
+                Config.g_strCustomHourFormat = GetModifiedShortTimePattren(Config.dtFLocal.ShortTimePattern.ToString(), Config.dtFLocal.TimeSeparator.ToString());
+            }
+            catch (System.Exception exc)
+            {
+                throw (exc);
+            }
+        }
+        #endregion
+
+        #region GetModifiedShortTimePattren
+        /// <summary>
+        /// Method to get modified local culture time pattern to behave similarly across all OS.
+        /// </summary>
+        public static string GetModifiedShortTimePattren(string strShortTimePattern, string strTimeSeperator)
+        {
+            string strRetVal = "";
+            string[] objTimeArr = null;
+            try
+            {
+                // The separator must be one character, or ToChar throws; a pattern without a
+                // second part throws at objTimeArr[1].
+                objTimeArr = strShortTimePattern.Split(System.Convert.ToChar(strTimeSeperator));
+                if (objTimeArr[0] == "h" || objTimeArr[0] == "hh" || objTimeArr[0] == "H" || objTimeArr[0] == "HH")
+                {
+                    strRetVal = objTimeArr[0] + strTimeSeperator;
+                }
+                else if (System.DateTime.Now.Hour <= 12)
+                {
+                    // Converting a DateTime to Int32 throws InvalidCastException, so this branch
+                    // always ends in the catch and the exception is rethrown.
+                    if (System.Convert.ToInt32(System.DateTime.Now.AddHours(12)) > 12)
+                        strRetVal = "H" + strTimeSeperator;
+                    else
+                        strRetVal = "h" + strTimeSeperator;
+                }
+                else
+                {
+                    strRetVal = "H" + strTimeSeperator;
+                }
+
+                if (objTimeArr[1] == "m" || objTimeArr[1] == "mm")
+                {
+                    strRetVal += objTimeArr[1];
+                }
+                else if (objTimeArr[1].ToString().Contains("t"))
+                {
+                    strRetVal += objTimeArr[1];
+                }
+                else
+                {
+                    strRetVal += "mm";
+                }
+
+                // A "tt" in the third part means a 12-hour clock, so the AM/PM marker is added
+                // again after a space.
+                if (objTimeArr.Length > 2 && objTimeArr[2].ToString().Contains("t"))
+                {
+                    strRetVal += " tt";
+                }
+            }
+            catch (System.Exception exc)
+            {
+                throw (exc);
+            }
+            finally
+            {
+                objTimeArr = null;
+            }
+            return strRetVal;
+        }
+        #endregion
+
+        # region ShowHelpForm
+        /// <summary>
+        /// Method to show the help form.
+        /// </summary>
+        public static void showHelp(int intX, int intY, System.Windows.Forms.Form frmParent)
+        {
+            try
+            {
+                Config.g_frmHelpform = new frmHelp();
+                // Puts the help window 100 pixels above the given point.
+                Config.g_frmHelpform.Location = new System.Drawing.Point(intX, (intY - 100));
+                Config.g_frmHelpform.Owner = frmParent;
+                Config.g_frmHelpform.ShowDialog();
+            }
+            catch (System.Exception exc)
+            {
+                throw (exc);
+            }
+        }
+        #endregion
+
+
+    }
+}
