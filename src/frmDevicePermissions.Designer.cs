@@ -61,12 +61,14 @@ namespace PelmeRix
             System.Windows.Forms.TreeNode treeNode17 = new System.Windows.Forms.TreeNode("Imaging Devices (Digital Camera, Webcam, Scanner)", 2, 2);
             System.Windows.Forms.TreeNode treeNode18 = new System.Windows.Forms.TreeNode("Portable Devices (iPhone, Mobiles)", 9, 9);
             System.Windows.Forms.TreeNode treeNode19 = new System.Windows.Forms.TreeNode("Sound Cards", 12, 12);
+            System.Windows.Forms.TreeNode treeNode21 = new System.Windows.Forms.TreeNode("Printers", 22, 22);
             System.Windows.Forms.TreeNode treeNode20 = new System.Windows.Forms.TreeNode("All Devices", 5, 5, new System.Windows.Forms.TreeNode[] {
             treeNode9,
             treeNode13,
             treeNode16,
             treeNode17,
             treeNode18,
+            treeNode21,
             treeNode19});
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmDevicePermissions));
             this.PBURL = new System.Windows.Forms.PictureBox();
@@ -369,6 +371,12 @@ namespace PelmeRix
             treeNode19.SelectedImageIndex = 12;
             treeNode19.Tag = "19";
             treeNode19.Text = "Sound Cards";
+            treeNode21.ImageIndex = 22;
+            treeNode21.Name = "nodPrinter";
+            treeNode21.NodeFont = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            treeNode21.SelectedImageIndex = 22;
+            treeNode21.Tag = "17";
+            treeNode21.Text = "Printers";
             treeNode20.ImageIndex = 5;
             treeNode20.Name = "nodAllDevices";
             treeNode20.NodeFont = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
