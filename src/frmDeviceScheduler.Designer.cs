@@ -82,7 +82,7 @@ namespace PelmeRix
             // 
             // btnEnableScheduler
             // 
-            this.btnEnableScheduler.Location = new System.Drawing.Point(468, 35);
+            this.btnEnableScheduler.Location = new System.Drawing.Point(508, 35);
             this.btnEnableScheduler.Name = "btnEnableScheduler";
             this.btnEnableScheduler.Size = new System.Drawing.Size(120, 23);
             this.btnEnableScheduler.TabIndex = 2;
@@ -104,7 +104,7 @@ namespace PelmeRix
             this.lvwSchedules.Location = new System.Drawing.Point(12, 64);
             this.lvwSchedules.MultiSelect = false;
             this.lvwSchedules.Name = "lvwSchedules";
-            this.lvwSchedules.Size = new System.Drawing.Size(576, 170);
+            this.lvwSchedules.Size = new System.Drawing.Size(616, 170);
             this.lvwSchedules.TabIndex = 3;
             this.lvwSchedules.UseCompatibleStateImageBehavior = false;
             this.lvwSchedules.View = System.Windows.Forms.View.Details;
@@ -114,7 +114,7 @@ namespace PelmeRix
             // colDevice
             // 
             this.colDevice.Text = "Device";
-            this.colDevice.Width = 130;
+            this.colDevice.Width = 110;
             // 
             // colAccessType
             // 
@@ -124,22 +124,22 @@ namespace PelmeRix
             // colScheduleType
             // 
             this.colScheduleType.Text = "Schedule Type";
-            this.colScheduleType.Width = 85;
+            this.colScheduleType.Width = 90;
             // 
             // colWeekdays
             // 
             this.colWeekdays.Text = "Weekdays";
-            this.colWeekdays.Width = 130;
+            this.colWeekdays.Width = 175;
             // 
             // colStartTime
             // 
             this.colStartTime.Text = "Start Time";
-            this.colStartTime.Width = 70;
+            this.colStartTime.Width = 75;
             // 
             // colStopTime
             // 
             this.colStopTime.Text = "Stop Time";
-            this.colStopTime.Width = 70;
+            this.colStopTime.Width = 75;
             // 
             // btnAdd
             // 
@@ -179,7 +179,7 @@ namespace PelmeRix
             this.grpSchedule.Controls.Add(this.btnUpdate);
             this.grpSchedule.Location = new System.Drawing.Point(12, 267);
             this.grpSchedule.Name = "grpSchedule";
-            this.grpSchedule.Size = new System.Drawing.Size(576, 135);
+            this.grpSchedule.Size = new System.Drawing.Size(616, 135);
             this.grpSchedule.TabIndex = 6;
             this.grpSchedule.TabStop = false;
             this.grpSchedule.Text = "Schedule";
@@ -283,9 +283,9 @@ namespace PelmeRix
             // 
             this.clbWeekdays.CheckOnClick = true;
             this.clbWeekdays.Enabled = false;
-            this.clbWeekdays.Location = new System.Drawing.Point(462, 20);
+            this.clbWeekdays.Location = new System.Drawing.Point(472, 20);
             this.clbWeekdays.Name = "clbWeekdays";
-            this.clbWeekdays.Size = new System.Drawing.Size(104, 106);
+            this.clbWeekdays.Size = new System.Drawing.Size(134, 106);
             this.clbWeekdays.TabIndex = 10;
             // 
             // btnAddSchedule
@@ -325,7 +325,7 @@ namespace PelmeRix
             // btnClose
             // 
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnClose.Location = new System.Drawing.Point(501, 410);
+            this.btnClose.Location = new System.Drawing.Point(541, 410);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(87, 21);
             this.btnClose.TabIndex = 8;
@@ -339,7 +339,7 @@ namespace PelmeRix
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.CancelButton = this.btnClose;
-            this.ClientSize = new System.Drawing.Size(600, 440);
+            this.ClientSize = new System.Drawing.Size(640, 440);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.lblSchedulerStatus);
             this.Controls.Add(this.btnEnableScheduler);

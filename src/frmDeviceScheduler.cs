@@ -55,6 +55,8 @@ namespace PelmeRix
         private void LoadSchedules()
         {
             this.lvwSchedules.Items.Clear();
+            this.btnUpdate.Enabled = false;
+            this.btnDelete.Enabled = false;
             FbDataReader objReader = new clsDeviceSch().GetDeviceSchedulerDetails(this.m_intGroupCompID);
             while (objReader.Read())
             {
