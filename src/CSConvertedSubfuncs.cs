@@ -118,5 +118,14 @@ namespace PelmeRix
             }
         }
 
+        /// <summary>
+        /// Sorts on the clicked column: ascending, or descending when it is already sorted ascending on that column.
+        /// </summary>
+        public void SortBy(int intColumn)
+        {
+            m_OrderOfSort = (intColumn == m_intColumnToSort && m_OrderOfSort == SortOrder.Ascending) ? SortOrder.Descending : SortOrder.Ascending;
+            m_intColumnToSort = intColumn;
+        }
+
     }
 }

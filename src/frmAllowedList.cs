@@ -133,15 +133,7 @@ namespace PelmeRix
         {
             try
             {
-                if (e.Column == this.objSorter.SortColumn)
-                {
-                    this.objSorter.Order = this.objSorter.Order == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
-                }
-                else
-                {
-                    this.objSorter.SortColumn = e.Column;
-                    this.objSorter.Order = SortOrder.Ascending;
-                }
+                this.objSorter.SortBy(e.Column);
                 this.lvwProducts.Sort();
             }
             catch (Exception ex)

@@ -244,15 +244,7 @@ namespace PelmeRix
         {
             try
             {
-                if (e.Column == this.objSorter.SortColumn && this.objSorter.Order == SortOrder.Ascending)
-                {
-                    this.objSorter.Order = SortOrder.Descending;
-                }
-                else
-                {
-                    this.objSorter.Order = SortOrder.Ascending;
-                }
-                this.objSorter.SortColumn = e.Column;
+                this.objSorter.SortBy(e.Column);
                 this.lvwSchedules.Sort();
             }
             catch (Exception ex)
