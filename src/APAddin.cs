@@ -57,6 +57,7 @@ namespace PelmeRix
 
             tlsBars.BackColor = System.Drawing.SystemColors.ControlLightLight;
             tlsBars.Padding = new System.Windows.Forms.Padding(70, 0, 0, 0);
+            objform.Dispose();
             return tlsBars;
         }
 
@@ -318,6 +319,7 @@ namespace PelmeRix
 
             mnuHeaderStripAP.Click += new System.EventHandler(this.mnu_Click);
 
+            objform.Dispose();
             return flpAP;
         }
 
@@ -377,6 +379,7 @@ namespace PelmeRix
                 }
                 Config.g_frmDevicePermissions.m_intGroupCompID = intConsoleObjectId;
                 Config.g_frmDevicePermissions.ShowDialog();
+                Config.g_frmDevicePermissions.Dispose();
             }
             catch (Exception ex)
             {
@@ -403,6 +406,7 @@ namespace PelmeRix
                 Config.g_frmDeviceScheduler = new frmDeviceScheduler();
                 Config.g_frmDeviceScheduler.m_intGroupCompID = intConsoleObjectId;
                 Config.g_frmDeviceScheduler.ShowDialog();
+                Config.g_frmDeviceScheduler.Dispose();
             }
             catch (Exception ex)
             {
@@ -417,6 +421,7 @@ namespace PelmeRix
                 Config.g_frmAPClientSettings = new frmAPClientSettings();
                 Config.g_frmAPClientSettings.m_intGroupComp = intConsoleObjectId;
                 Config.g_frmAPClientSettings.ShowDialog();
+                Config.g_frmAPClientSettings.Dispose();
             }
             catch (Exception ex)
             {
@@ -431,6 +436,7 @@ namespace PelmeRix
                 Config.g_frmAllowedList = new frmAllowedList();
                 Config.g_frmAllowedList.m_intGroupComp = intConsoleObjectId;
                 Config.g_frmAllowedList.ShowDialog();
+                Config.g_frmAllowedList.Dispose();
             }
             catch (Exception ex)
             {
@@ -445,7 +451,6 @@ namespace PelmeRix
 
         public void UnInitializeAddin(long lSession)
         {
-            MessageBox.Show("UnInitializeAddin", "AccessPatrol Solution");
         }
 
         public void ConsoleData(string strData)

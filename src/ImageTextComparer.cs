@@ -28,8 +28,8 @@ namespace PelmeRix
             //Overide the CaseInsenstiveComparer
             public new int Compare(object x, object y)
             {
-                int xval;
-                int yval;
+                System.Numerics.BigInteger xval;
+                System.Numerics.BigInteger yval;
                 int retval = 0;
                 try
                 {
@@ -39,16 +39,16 @@ namespace PelmeRix
                     if (x is String && IsWholeNumber((String)x) && y is String && IsWholeNumber((String)y))
                     {
                         // An empty string passes IsWholeNumber, so it is taken as 0 rather than
-                        // sent to Convert.ToInt32.
+                        // parsed.
                         if (x.ToString() == "")
                         {
                             xval = 0;
                         }
                         else
                         {
-                            // Digit strings longer than Int32 allows throw OverflowException here;
-                            // the catch below then returns 0, so such items compare as equal.
-                            xval = Convert.ToInt32(x);
+                            // Parsed as a BigInteger, so digit strings of any length, such as long
+                            // serial numbers, still compare as numbers.
+                            xval = System.Numerics.BigInteger.Parse((String)x);
                         }
                         if (y.ToString() == "")
                         {
@@ -56,7 +56,7 @@ namespace PelmeRix
                         }
                         else
                         {
-                            yval = Convert.ToInt32(y);
+                            yval = System.Numerics.BigInteger.Parse((String)y);
                         }
                         retval = base.Compare(xval, yval);
                     }

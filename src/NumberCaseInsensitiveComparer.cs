@@ -20,8 +20,8 @@ namespace PelmeRix
         /// </summary>
         public new int Compare(object x, object y)
         {
-            int xval;
-            int yval;
+            System.Numerics.BigInteger xval;
+            System.Numerics.BigInteger yval;
             int retval = 0;
             try
             {
@@ -34,8 +34,8 @@ namespace PelmeRix
                     }
                     else
                     {
-                        // Values beyond Int32 throw here and the catch makes the result 0.
-                        xval = Convert.ToInt32(x);
+                        // A BigInteger holds digit strings of any length.
+                        xval = System.Numerics.BigInteger.Parse((String)x);
                     }
                     if (y.ToString() == "")
                     {
@@ -43,7 +43,7 @@ namespace PelmeRix
                     }
                     else
                     {
-                        yval = Convert.ToInt32(y);
+                        yval = System.Numerics.BigInteger.Parse((String)y);
                     }
                     retval = base.Compare(xval, yval);
                 }

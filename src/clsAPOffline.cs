@@ -27,9 +27,9 @@ public class clsAPOffline
             objDataTable.InsertParam("@DEVICEBLOCK_NO_SERVER", Convert.ToString(intEnableDeviceBlock));
             objDB.ExecuteStoredProcedure("GROUP_SET_BLOCK_OFFLINE_AP", objDataTable);
         }
-        catch (Exception ex)
+        catch (FormatException ex)
         {
-            // Failures are only logged, so the caller is not told that the write did not happen.
+            // Only a FormatException is logged here, so a database error reaches the caller.
             APAddin.SendLogToConsole(System.Runtime.InteropServices.Marshal.GetHRForException(ex) + ": " + ex.Message + Environment.NewLine + ex.StackTrace, 0, true);
         }
         finally

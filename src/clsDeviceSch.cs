@@ -41,14 +41,14 @@ public class clsDeviceSch
             objDataTable.InsertParam("@DEVICE_TYPE", Convert.ToString(intDeviceType));
             objDataTable.InsertParam("@BLOCK_TYPE", Convert.ToString(intBlockType));
 
-            // Times are parsed and then reformatted with the current culture, so "14:30" gets
-            // today's date and is sent as a full date and time in that culture's format. A null
-            // string becomes DateTime.MinValue. Text that does not parse throws FormatException
-            // before the procedure runs, so nothing is written.
-            objDataTable.InsertParam("@START_TIME", Convert.ToString(Convert.ToDateTime(strStartTime)));
+            // Times are parsed with the current culture and sent as "yyyy-MM-dd HH:mm:ss", so
+            // "14:30" gets today's date and reads back the same in any culture. A null string
+            // becomes DateTime.MinValue. Text that does not parse throws FormatException before
+            // the procedure runs, so nothing is written.
+            objDataTable.InsertParam("@START_TIME", Convert.ToDateTime(strStartTime).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
             // Stop is not checked against start, so a stop earlier than start is passed on as
             // given.
-            objDataTable.InsertParam("@STOP_TIME", Convert.ToString(Convert.ToDateTime(strStopTime)));
+            objDataTable.InsertParam("@STOP_TIME", Convert.ToDateTime(strStopTime).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
 
             functionReturnValue = (Convert.ToInt32(objDB.ExecuteStoredProcedureScalar("GROUP_DEVICE_SCH_PUT_AP", objDataTable)));
         }
@@ -100,8 +100,8 @@ public class clsDeviceSch
             // Parsed the same way as in InsertDeviceScheduler. The current culture applies, a
             // time-only string gets today's date, and null becomes DateTime.MinValue. Nothing is
             // written when either time fails to parse.
-            objDataTable.InsertParam("@START_TIME", Convert.ToString(Convert.ToDateTime(strStartTime)));
-            objDataTable.InsertParam("@STOP_TIME", Convert.ToString(Convert.ToDateTime(strStopTime)));
+            objDataTable.InsertParam("@START_TIME", Convert.ToDateTime(strStartTime).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
+            objDataTable.InsertParam("@STOP_TIME", Convert.ToDateTime(strStopTime).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
 
             functionReturnValue = (Convert.ToInt32(objDB.ExecuteStoredProcedureScalar("GROUP_DEVICE_SCH_SET_AP", objDataTable)));
         }

@@ -22,8 +22,7 @@ public class cwDB
 
 
    /// <summary>
-   /// Returns false on any failure and leaves objCon holding a connection that never opened, so the
-   /// command run next fails on it.
+   /// Returns true once open; a connection error reaches the caller as it is.
    /// </summary>
    public bool dbOpen ()
      {
@@ -35,7 +34,7 @@ public class cwDB
         }
       catch (System.Exception e)
         {
-			return false;
+			throw;
         }
      }
 	 
@@ -119,7 +118,7 @@ public class cwDB
 			}
 			finally
 			{
-				objCmd.Dispose();
+				if (objCmd != null) objCmd.Dispose();
 				objCmd=null;
 				dbClose();
 			}//end finally
@@ -149,7 +148,7 @@ public class cwDB
 			}
 			finally
 			{
-         objCmd.Dispose();
+         if (objCmd != null) objCmd.Dispose();
          objCmd=null;
 			   dbClose();
 			}//end finally
@@ -170,8 +169,8 @@ public class cwDB
 			 {
 			  dbOpen();
 			  objCmd = new FbCommand(strQry, objCon);
-			  // The connection stays open until the caller closes the reader, so dbClose is not
-			  // called here.
+			  // The connection stays open until the caller closes the reader, so dbClose is only
+			  // called here when no reader was made.
 			  objDR = objCmd.ExecuteReader(CommandBehavior.CloseConnection);
 			 }//end try
 			catch(System.FormatException e)
@@ -180,8 +179,9 @@ public class cwDB
 			 }
 			finally
 			 {
-				objCmd.Dispose();
+				if (objCmd != null) objCmd.Dispose();
 				objCmd=null;
+				if (objDR == null) dbClose();
 			 }//end finally
       return objDR;
      }
@@ -209,7 +209,7 @@ public class cwDB
 			   }
 			finally
 			  {
-			   objCmd.Dispose();
+			   if (objCmd != null) objCmd.Dispose();
 			   objCmd = null;
 			   dbClose();
 			  }//end finally
@@ -318,6 +318,7 @@ public class cwDB
 
     /// <summary>
     /// The caller owns the returned reader and must close it, which closes the connection as well.
+    /// When no reader is made, the connection is closed here.
     /// </summary>
     public FbDataReader SearchStoredProcedureReader(string strStoredProcedureName, System.Data.DataTable dtDataTable)
 	{
@@ -342,6 +343,7 @@ public class cwDB
         finally
         {
             objCmd = null;
+            if (objDataReader == null) dbClose();
         }//end finally
         return objDataReader;
     }

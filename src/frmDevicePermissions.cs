@@ -64,8 +64,8 @@ namespace PelmeRix
             string blockMessage = "";
             try
             {
-                // Apply disables itself before any work. btnOK_Click relies on seeing it disabled
-                // afterwards before it closes the form.
+                // Apply disables itself before any work, and is enabled again when the work fails.
+                // btnOK_Click relies on seeing it disabled afterwards before it closes the form.
                 this.btnApply.Enabled = false;
                 clsDeviceSch objsch = new clsDeviceSch();
                 clsDeviceBlock objblock = new clsDeviceBlock();
@@ -154,6 +154,7 @@ namespace PelmeRix
             }
             catch (Exception ex)
             {
+                this.btnApply.Enabled = true;
                 APAddin.SendLogToConsole(Marshal.GetHRForException(ex) + ": " + ex.Message + Environment.NewLine + ex.StackTrace, 0, true);
             }
         }

@@ -109,9 +109,7 @@ namespace PelmeRix
                 }
                 else if (System.DateTime.Now.Hour <= 12)
                 {
-                    // Converting a DateTime to Int32 throws InvalidCastException, so this branch
-                    // always ends in the catch and the exception is rethrown.
-                    if (System.Convert.ToInt32(System.DateTime.Now.AddHours(12)) > 12)
+                    if (System.DateTime.Now.AddHours(12).Hour > 12)
                         strRetVal = "H" + strTimeSeperator;
                     else
                         strRetVal = "h" + strTimeSeperator;

@@ -55,6 +55,30 @@ namespace Tests
         }
 
         [Fact]
+        public void OkKeepsTheFormAndTheChangeWhenTheDatabaseFails()
+        {
+            frmDevicePermissions frmPermissions = Open(204, false);
+            TreeView treDevices = Find<TreeView>(frmPermissions, "treDevices");
+            treDevices.SelectedNode = treDevices.Nodes.Find("nodPrinter", true)[0];
+            Find<RadioButton>(frmPermissions, "rbtnNoAccess").Checked = true;
+            bConnection.m_strPconnection = bConnection.connectionString + "Port=1;";
+            try
+            {
+                frmPermissions.btnOK.PerformClick();
+            }
+            finally
+            {
+                bConnection.m_strPconnection = "";
+            }
+            Assert.True(frmPermissions.Visible);
+            Assert.True(frmPermissions.btnApply.Enabled);
+
+            frmPermissions.btnOK.PerformClick();
+            Assert.False(frmPermissions.Visible);
+            Assert.Equal(-1, new clsDeviceBlock().GetDeviceBlockStatus(204, 0, "PRINTER"));
+        }
+
+        [Fact]
         public void ComputerLevelIsReadBackApartFromItsGroup()
         {
             frmDevicePermissions frmPermissions = Open(203, true);

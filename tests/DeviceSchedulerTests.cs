@@ -62,6 +62,34 @@ namespace Tests
         }
 
         [Fact]
+        public void ScheduleAddedUnderKoreanCulture_ListsUnderEnglish()
+        {
+            TestConsole.Select(305, "Scheduler 305");
+            Clear(305);
+            System.Globalization.CultureInfo objCulture = System.Windows.Forms.Application.CurrentCulture;
+            try
+            {
+                System.Windows.Forms.Application.CurrentCulture = new System.Globalization.CultureInfo("ko-KR");
+                frmDeviceScheduler frmScheduler = Open(305);
+                frmScheduler.dtpStartTime.Value = DateTime.Today.AddHours(9);
+                frmScheduler.dtpStopTime.Value = DateTime.Today.AddHours(17);
+                frmScheduler.btnAddSchedule.PerformClick();
+                frmScheduler.Close();
+
+                System.Windows.Forms.Application.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                frmScheduler = Open(305);
+                System.Windows.Forms.ListViewItem lviSchedule = frmScheduler.lvwSchedules.Items.Cast<System.Windows.Forms.ListViewItem>().Single();
+                Assert.Equal(new[] { "9:00 AM", "5:00 PM" }, new[] { lviSchedule.SubItems[4].Text, lviSchedule.SubItems[5].Text });
+                frmScheduler.Close();
+            }
+            finally
+            {
+                System.Windows.Forms.Application.CurrentCulture = objCulture;
+            }
+            Assert.Empty(TestConsole.objConsole.lstLogs);
+        }
+
+        [Fact]
         public void WeeklyWeekdays_SurviveStoreAndReload()
         {
             TestConsole.Select(302, "Scheduler 302");
