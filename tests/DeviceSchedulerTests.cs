@@ -85,6 +85,7 @@ namespace Tests
             finally
             {
                 System.Windows.Forms.Application.CurrentCulture = objCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = objCulture;
             }
             Assert.Empty(TestConsole.objConsole.lstLogs);
         }
