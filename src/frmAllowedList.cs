@@ -146,7 +146,7 @@ namespace PelmeRix
         {
             try
             {
-                func.showHelp((this.Location.X + this.lnkHelp.Location.X) + 1, (this.Location.Y + this.lnkHelp.Location.Y) - 0x35, this);
+                func.showHelp((this.Location.X + this.lnkHelp.Location.X) + 1, (this.Location.Y + this.lnkHelp.Location.Y) - 53, this);
             }
             catch (Exception ex)
             {

@@ -248,7 +248,7 @@ namespace PelmeRix
                     this.lblName.Text = "Device Permissions for Group:";
                     // Moves the value label to just past the caption text: x = 156 for the group
                     // caption and x = 174 for the longer computer caption, both at y = 17.
-                    this.lblValues.Location = new Point(0x9c, 0x11);
+                    this.lblValues.Location = new Point(156, 17);
                     if (objallow.GetEnableAllowedListStatus(this.m_intGroupCompID, 0))
                     {
                         this.btnAllowedList.Text = "    Allowed List :              ON";
@@ -271,7 +271,7 @@ namespace PelmeRix
                 else
                 {
                     this.lblName.Text = "Device Permissions for Computer:";
-                    this.lblValues.Location = new Point(0xae, 0x11);
+                    this.lblValues.Location = new Point(174, 17);
                     if (objallow.GetEnableAllowedListStatus(0, this.m_intGroupCompID))
                     {
                         this.btnAllowedList.Text = "    Allowed List :              ON";
@@ -292,8 +292,7 @@ namespace PelmeRix
 
         private void lnkHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Point location = this.Location;
-            func.showHelp((location.X + this.lnkHelp.Location.X) + 1, (this.Location.Y + this.lnkHelp.Location.Y) - 0x35, this);
+            func.showHelp((this.Location.X + this.lnkHelp.Location.X) + 1, (this.Location.Y + this.lnkHelp.Location.Y) - 53, this);
         }
 
         /// <summary>
