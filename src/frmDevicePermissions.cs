@@ -71,61 +71,61 @@ namespace PelmeRix
                 clsDeviceBlock objblock = new clsDeviceBlock();
                 // Nodes that no branch below matches, such as "Floppy" or "Bluetooth", are sent
                 // under their display text.
-                deviceName = this.treDevices.SelectedNode.Text.ToString();
-                if (this.treDevices.SelectedNode.Name.ToString() == "nodStorage")
+                deviceName = this.treDevices.SelectedNode.Text;
+                if (this.treDevices.SelectedNode.Name == "nodStorage")
                 {
                     storageCount++;
                 }
-                if (this.treDevices.SelectedNode.Name.ToString() == "nodUSB")
+                if (this.treDevices.SelectedNode.Name == "nodUSB")
                 {
                     deviceName = "USB";
                     storageCount++;
                 }
-                else if (this.treDevices.SelectedNode.Name.ToString() == "nodCD")
+                else if (this.treDevices.SelectedNode.Name == "nodCD")
                 {
                     deviceName = "CD";
                     storageCount++;
                 }
-                else if (this.treDevices.SelectedNode.Name.ToString() == "nodFloppy")
+                else if (this.treDevices.SelectedNode.Name == "nodFloppy")
                 {
                     storageCount++;
                 }
-                else if (this.treDevices.SelectedNode.Name.ToString() == "nodTape")
+                else if (this.treDevices.SelectedNode.Name == "nodTape")
                 {
                     storageCount++;
                 }
-                else if (this.treDevices.SelectedNode.Name.ToString() == "nodFireWire")
+                else if (this.treDevices.SelectedNode.Name == "nodFireWire")
                 {
                     storageCount++;
                 }
-                if (this.treDevices.SelectedNode.Name.ToString() == "nodHardDrive")
+                if (this.treDevices.SelectedNode.Name == "nodHardDrive")
                 {
                     deviceName = "EXT_HARD_DRIVES";
                     storageCount++;
                 }
-                else if (this.treDevices.SelectedNode.Name.ToString() == "nodSD")
+                else if (this.treDevices.SelectedNode.Name == "nodSD")
                 {
                     deviceName = "SD";
                     storageCount++;
                 }
-                else if (this.treDevices.SelectedNode.Name.ToString() == "nodMMC")
+                else if (this.treDevices.SelectedNode.Name == "nodMMC")
                 {
                     deviceName = "MMC";
                     storageCount++;
                 }
-                else if (this.treDevices.SelectedNode.Name.ToString() == "nodImaging")
+                else if (this.treDevices.SelectedNode.Name == "nodImaging")
                 {
                     deviceName = "IMAGING";
                 }
-                else if (this.treDevices.SelectedNode.Name.ToString() == "nodPortable")
+                else if (this.treDevices.SelectedNode.Name == "nodPortable")
                 {
                     deviceName = "PORTABLE";
                 }
-                else if (this.treDevices.SelectedNode.Name.ToString() == "nodPrinter")
+                else if (this.treDevices.SelectedNode.Name == "nodPrinter")
                 {
                     deviceName = "PRINTER";
                 }
-                else if (this.treDevices.SelectedNode.Name.ToString() == "nodSound")
+                else if (this.treDevices.SelectedNode.Name == "nodSound")
                 {
                     deviceName = "SOUND";
                 }

@@ -129,7 +129,7 @@ public class frmHelp : System.Windows.Forms.Form
             // Owner must be set before the window is shown. With no owner, the
             // NullReferenceException is logged and the window keeps its base size with empty
             // labels. An owner name not listed here gives the same empty window.
-            if (this.Owner.Name.ToString() == "frmDevicePermissions")
+            if (this.Owner.Name == "frmDevicePermissions")
             {
                 lblHelpTitle.Text = "  Tips for Device Permissions";
                 lblHelp.Text = "On the left hand pane, select the device." + Environment.NewLine + "On the right hand pane, assign the Access Permissions, by selecting the appropriate radio button (“Full Access”, “Read Only”, “No Access”)" + Environment.NewLine + "Please note: The “Read Only” status applies to storage devices only." + Environment.NewLine + "To assign device schedules, click on the “Device Schedule” on the right hand pane." + Environment.NewLine + "To access the allowed list, click on the “Allowed List” on the right hand pane.";
@@ -145,7 +145,7 @@ public class frmHelp : System.Windows.Forms.Form
                 GBHelp.Height = GBHelp.Height + 71;
                 this.Height = this.Height + 71;
             }
-            else if (this.Owner.Name.ToString() == "frmDeviceScheduler")
+            else if (this.Owner.Name == "frmDeviceScheduler")
             {
                 lblHelpTitle.Text = "  Tips for Device Scheduler";
                 lblHelp.Text = "Devices of client computers can be scheduled as Blocked/Unblocked." + Environment.NewLine + "To create a schedule, click on the “Add” button." + Environment.NewLine + "Click on the “Add Device” drop down box and select a device." + Environment.NewLine + "Select the Access Type (Full Access, No Access etc.)." + Environment.NewLine + "Click on the “Add Schedule” drop down box to select a Schedule Type (Daily, Weekly)." + Environment.NewLine + "Select the “Start Time” and “Stop Time”.  Click on the Add Schedule Button to add the schedule." + Environment.NewLine + "To enable the scheduler, click on the “Enable Scheduler” button.";
@@ -155,7 +155,7 @@ public class frmHelp : System.Windows.Forms.Form
                 GBHelp.Height = GBHelp.Height + 80;
                 this.Height = this.Height + 80;
             }
-            else if (this.Owner.Name.ToString() == "frmAllowedList")
+            else if (this.Owner.Name == "frmAllowedList")
             {
                 lblHelpTitle.Text = "  Tips for Allowed List";
                 lblHelp.Text = "Devices that were previously added to the list will be displayed on the Product List." + Environment.NewLine + "To add a device to the Allowed List, click on the “Add from Available Devices” button." + Environment.NewLine + "Ensure that the “Enable Allowed List” checkbox is checked." + Environment.NewLine + "To delete a device from Allowed List click on the Delete button.";
@@ -165,7 +165,7 @@ public class frmHelp : System.Windows.Forms.Form
                 GBHelp.Height = GBHelp.Height + 38;
                 this.Height = this.Height + 38;
             }
-            else if (this.Owner.Name.ToString() == "frmAvailableDeviceList")
+            else if (this.Owner.Name == "frmAvailableDeviceList")
             {
                 lblHelpTitle.Text = "  Tips for Device List";
                 lblHelp.Text = "Devices that were previously attached to the system will be automatically detected and displayed on the Product List." + Environment.NewLine + "To add a device to the Allowed List, click on the checkbox adjacent to the product and click Add to Allowed List button.";

@@ -81,7 +81,7 @@ namespace PelmeRix
                 System.Threading.Thread.CurrentThread.CurrentCulture = Config.g_cLOCALCULTURE;
                 Config.dtFLocal = Config.g_cLOCALCULTURE.DateTimeFormat;
                 Config.dtFUS = Config.g_cENGLISHCULTURE.DateTimeFormat;
-                Config.g_strCustomHourFormat = GetModifiedShortTimePattren(Config.dtFLocal.ShortTimePattern.ToString(), Config.dtFLocal.TimeSeparator.ToString());
+                Config.g_strCustomHourFormat = GetModifiedShortTimePattren(Config.dtFLocal.ShortTimePattern, Config.dtFLocal.TimeSeparator);
             }
             catch (System.Exception exc)
             {
@@ -123,7 +123,7 @@ namespace PelmeRix
                 {
                     strRetVal += objTimeArr[1];
                 }
-                else if (objTimeArr[1].ToString().Contains("t"))
+                else if (objTimeArr[1].Contains("t"))
                 {
                     strRetVal += objTimeArr[1];
                 }
@@ -134,7 +134,7 @@ namespace PelmeRix
 
                 // A "tt" in the third part means a 12-hour clock, so the AM/PM marker is added
                 // again after a space.
-                if (objTimeArr.Length > 2 && objTimeArr[2].ToString().Contains("t"))
+                if (objTimeArr.Length > 2 && objTimeArr[2].Contains("t"))
                 {
                     strRetVal += " tt";
                 }
