@@ -217,15 +217,15 @@ namespace PelmeRix
             {
                 if (this.rbtnNoAccess.Checked)
                 {
-                    status = -1;
+                    status = (short)Config.Block.NOACCESS;
                 }
                 else if (this.rbtnFullAccess.Checked)
                 {
-                    status = 0;
+                    status = (short)Config.Block.FULLACCESS;
                 }
                 else if (this.rbnReadOnly.Checked)
                 {
-                    status = 1;
+                    status = (short)Config.Block.READONLY;
                 }
             }
             catch (Exception ex)
@@ -352,21 +352,21 @@ namespace PelmeRix
         {
             try
             {
-                switch (intStatus)
+                switch ((Config.Block)intStatus)
                 {
-                    case -1:
+                    case Config.Block.NOACCESS:
                         this.rbtnNoAccess.Checked = true;
                         break;
 
-                    case 0:
+                    case Config.Block.FULLACCESS:
                         this.rbtnFullAccess.Checked = true;
                         break;
 
-                    case 1:
+                    case Config.Block.READONLY:
                         this.rbnReadOnly.Checked = true;
                         break;
 
-                    case -2:
+                    case Config.Block.NOBLOCKS:
                         this.rbtnNoAccess.Checked = false;
                         this.rbtnFullAccess.Checked = false;
                         this.rbnReadOnly.Checked = false;

@@ -15,51 +15,51 @@ namespace PelmeRix
         /// </summary>
         public static string GetDeviceType(int intDeviceType)
         {
-            switch (intDeviceType)
+            switch ((Config.Devices)intDeviceType)
             {
-                case 0:
+                case Config.Devices.dUNKNOWN:
                     return "Unknown";
-                case -1:
+                case Config.Devices.gALL:
                     return "All Devices";
-                case -2:
+                case Config.Devices.gSTORAGE:
                     return "Storage Devices";
-                case 2:
+                case Config.Devices.dCDDVD:
                     return "CD/DVD Drive";
-                case 3:
+                case Config.Devices.dFLOPPY:
                     return "Floppy Drive";
-                case 4:
+                case Config.Devices.dTAPE:
                     return "Tape Drive";
-                case 1:
+                case Config.Devices.dUSB:
                     return "USB Drive";
-                case 7:
+                case Config.Devices.dFIREWARE:
                     return "Firewire";
-                case 5:
+                case Config.Devices.dEXTHARDDRIVE:
                     return "External Hard Drives";
-                case 8:
+                case Config.Devices.dSDCARD:
                     return "SD Card";
-                case 9:
+                case Config.Devices.dMMCARD:
                     return "MM Card";
-                case -3:
+                case Config.Devices.gWIRELESS:
                     return "Wireless Devices";
-                case 10:
+                case Config.Devices.dBLUETOOTH:
                     return "Bluetooth";
-                case 12:
+                case Config.Devices.dWIFI:
                     return "WiFi";
-                case 11:
+                case Config.Devices.dINFRARED:
                     return "Infrared";
-                case -4:
+                case Config.Devices.gPORTS:
                     return "Ports";
-                case 13:
+                case Config.Devices.dSERIAL:
                     return "Serial";
-                case 14:
+                case Config.Devices.dPARALLEL:
                     return "Parallel";
-                case 15:
+                case Config.Devices.dIMAGE:
                     return "Imaging Devices";
-                case 16:
+                case Config.Devices.dPORTABLE:
                     return "Portable Devices";
-                case 17:
+                case Config.Devices.dPRINTER:
                     return "Printers";
-                case 19:
+                case Config.Devices.dSOUND:
                     return "Sound Cards";
                 default:       
                     return "";
