@@ -280,7 +280,7 @@ namespace PelmeRix
             mnuHeaderStripAP.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             mnuHeaderStripAP.BackColor = Color.Transparent;
             mnuHeaderStripAP.Cursor = System.Windows.Forms.Cursors.Hand;
-            mnuHeaderStripAP.Renderer = new MyRenderer();
+            mnuHeaderStripAP.Renderer = new TransparentMenuRenderer();
 
             tpanelHeaderAP.Controls.Add(mnuHeaderStripAP, 1, 0);
 
@@ -307,7 +307,7 @@ namespace PelmeRix
             innerFlowLayoutPanel.Controls.Add(mnuItemStripAP);
             innerFlowLayoutPanel.AutoSize = true;
             innerFlowLayoutPanel.Margin = new Padding(0);
-            innerFlowLayoutPanel.Paint += new PaintEventHandler(panel1_Paint);
+            innerFlowLayoutPanel.Paint += new PaintEventHandler(innerFlowLayoutPanel_Paint);
 
             FlowLayoutPanel flpAP = new FlowLayoutPanel();
             flpAP.Name = "flpAP";
@@ -342,9 +342,6 @@ namespace PelmeRix
         public void InitializeAddin(ref CurrentWare.InterfaceApplication refInterfaceApplication, long lSession, bool bFirstLoad)
         {
             objInterfaceApplication = refInterfaceApplication;
-
-            System.Reflection.Assembly objAssembly;
-            objAssembly = System.Reflection.Assembly.GetExecutingAssembly();
 
             strFlowPanelTag = "3";
             refInterfaceApplication.AddCommandsInfo(CreatePanel(), CreateToolStrip(), strFlowPanelTag);
@@ -444,7 +441,7 @@ namespace PelmeRix
             }
         }
 
-        private void panel1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+        private void innerFlowLayoutPanel_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
             ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, Color.LightSkyBlue, ButtonBorderStyle.Solid);
         }

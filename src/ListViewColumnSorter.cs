@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 // Paints menu item backgrounds transparent, whether selected or not
-public class MyRenderer : ToolStripProfessionalRenderer
+public class TransparentMenuRenderer : ToolStripProfessionalRenderer
 {
     protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
     {
         var boundsRect = new System.Drawing.Rectangle(System.Drawing.Point.Empty, e.Item.Size);
-        var color = e.Item.Selected ? System.Drawing.Color.Transparent : System.Drawing.Color.Transparent;
+        var color = System.Drawing.Color.Transparent;
 
         using (var brush = new System.Drawing.SolidBrush(color))
             e.Graphics.FillRectangle(brush, boundsRect);
