@@ -19,7 +19,7 @@ namespace PelmeRix
         public int InsertAllowedList(int intActiveStatus, int intDeviceListID,int intGroupID)
         {
             int intRetVal = 0;
-            cwDB objCwDb = default(cwDB);
+            cwDB objCwDb = null;
             PelmeRix.cwDataTable objCwDtbl = null;
             try
             {
@@ -48,7 +48,7 @@ namespace PelmeRix
         /// </summary>
         public void RemoveAllowedList(int intAllowedListID,int intGroupID)
         {
-            cwDB objCwDb = default(cwDB);
+            cwDB objCwDb = null;
             PelmeRix.cwDataTable objCwDtbl = null;
             try
             {
@@ -71,7 +71,7 @@ namespace PelmeRix
 
         public void UpdateActiveStatus(int intAllowedListID, int intActiveStatus)
         {
-            cwDB objCwDb = default(cwDB);
+            cwDB objCwDb = null;
             PelmeRix.cwDataTable objCwDtbl = null;
             try
             {
@@ -94,7 +94,7 @@ namespace PelmeRix
 
         public void UpdateEnableAllowedList(int intGroupID,int intEnableStatus)
         {
-            cwDB objCwDb = default(cwDB);
+            cwDB objCwDb = null;
             PelmeRix.cwDataTable objCwDtbl = null;
             try
             {
@@ -122,7 +122,7 @@ namespace PelmeRix
         public FbDataReader GetDeviceList(int intGroupID)
         {
             FbDataReader objFbDtr = null;
-            cwDB objCwDb = default(cwDB);
+            cwDB objCwDb = null;
             cwDataTable objCwDtbl = null;
             try
             {
@@ -150,7 +150,7 @@ namespace PelmeRix
         {
             bool bRetVal = false;
             int intRetVal = 0;
-            cwDB objCwDb = default(cwDB);
+            cwDB objCwDb = null;
             cwDataTable objCwDtbl = null;
             try
             {
