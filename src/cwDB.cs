@@ -157,7 +157,7 @@ public class cwDB
 
 	
 /// <summary>
-/// executes and returns a SqlDataReader object
+/// executes and returns a FbDataReader object
 /// </summary>
 /// <param name="strQry">SQL string containing the query or PROC call</param>
 /// <returns>the data reader object</returns>
